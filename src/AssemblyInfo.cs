@@ -22,3 +22,5 @@ using Microsoft.SPOT;
 
 // The following GUID is for the ID of the typelib if this project is exposed to COM
 [assembly: Guid("01af3ef4-59f9-414b-93b9-2efdebf1bb1c")]
+
+[assembly: InternalsVisibleTo("instrumentModel.Tests")]
