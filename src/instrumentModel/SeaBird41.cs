@@ -20,7 +20,7 @@ namespace instrumentModel
             // if initialize OK
             if (Status==DevStatus.Ready)
             {
-                // Any exception from setup or run is swallowed, so a failed send leaves no trace.
+                // An exception from setup or run is caught and reported as Error.
                 try
                 {
                     setup();
@@ -28,6 +28,7 @@ namespace instrumentModel
                 }
                 catch (Exception)
                 {
+                    Status=DevStatus.Error;
                 }
             }
         }
